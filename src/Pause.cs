@@ -1,0 +1,86 @@
+using UnityEngine;
+[System.Serializable]
+public class Pause : MonoBehaviour {
+public GUITexture an;
+public GUITexture Menu;
+public GUITexture Back;
+
+public bool paused;
+
+	public void Awake ()
+	{
+	an = GameObject.Find("Pause").guiTexture;
+	Menu = GameObject.Find("Menu").guiTexture;
+	Back = GameObject.Find("Back").guiTexture;
+	}
+
+	
+	// Use this for initialization
+	public void Start ()
+	{
+		Menu.active = false;
+		Back.active = false;	
+	}
+	
+	// Update is called once per frame
+	public void Update ()
+	{ bool v = true;
+		/////////////////////////Mouse////////////////////////////
+		if(Input.GetMouseButtonDown(0) && an.HitTest(Input.mousePosition)&& !paused){
+			
+		Menu.active = true;
+		Back.active = true;
+			Stop();
+			paused = true;
+		}else if(Input.GetMouseButtonDown(0) && an.HitTest(Input.mousePosition) && paused == v){
+		Menu.active = false;
+		Back.active = false;
+		paused = false;
+		Time.timeScale = 1F;
+
+		}
+		if(Input.GetMouseButtonDown(0) && Menu.HitTest(Input.mousePosition)&& paused == v){
+		Time.timeScale = 1F;
+		AdvertisementHandler.DisableAds();
+		Application.LoadLevel("Menu");						
+		}
+		if(Input.GetMouseButtonDown(0) && Back.HitTest(Input.mousePosition) && paused == v){
+		Menu.active = false;
+		Back.active = false;
+		paused = false;
+		Time.timeScale = 1F;
+		}
+		////////////////////////Toque/////////////////////////////
+		foreach(Touch ua in Input.touches){
+			if(ua.phase == TouchPhase.Began && an.HitTest(ua.position)){
+			if(!paused){
+		Menu.active = true;
+		Back.active = true;
+			Stop();
+			paused = true;
+			}
+		}else if(ua.phase == TouchPhase.Began && an.HitTest(ua.position) && paused == v){
+		Menu.active = false;
+		Back.active = false;
+		paused = false;
+		Time.timeScale = 1F;
+
+		}
+			if(ua.phase == TouchPhase.Began && Menu.HitTest(ua.position)&& paused == v){
+		Time.timeScale = 1F;
+		AdvertisementHandler.DisableAds();
+		Application.LoadLevel("Menu");						
+		}
+			if(ua.phase == TouchPhase.Began && Back.HitTest(ua.position) && paused == v){
+		Menu.active = false;
+		Back.active = false;
+		paused = false;
+		Time.timeScale = 1F;
+		}
+		}
+	}
+	public void Stop(){
+	Time.timeScale = 0F;
+	
+	}
+}
