@@ -41,7 +41,7 @@ public bool voltar;
 		if(Difficulty==3) moveSpeed = 5.5F;
 		if(Difficulty==4) moveSpeed = 7F;
 		if(Difficulty==5) moveSpeed = 8F;
-		Balll = GameObject.FindGameObjectWithTag("Ball").transform; //achar a bola
+		Balll = GameObject.FindGameObjectWithTag("Ball") ? GameObject.FindGameObjectWithTag("Ball").transform : null; //achar a bola
 		Ball = GameObject.FindGameObjectWithTag("Ball"); //	"
 		animation.CrossFade("Corrida"); //Animando corrida
 		animation["Corrida"].speed = 3; //animação de velocidade
@@ -54,11 +54,11 @@ public bool voltar;
 	transform.position = new Vector3(0,transform.position.y,transform.position.z);}
 	if(transform.position.x < xlimit){
 	transform.position = new Vector3(xlimit,transform.position.y,transform.position.z);}
-	if(Ball.transform.position.x > 0){
+	if(Ball && Ball.transform.position.x > 0){
 			avancar = false;
 			rigidbody.velocity = (new Vector3(origen.x, origen.y, destinationPosition.z) - transform.position).normalized * moveSpeed * 3F;}
 			if(Ball == null) rigidbody.velocity = (new Vector3(origen.x, origen.y, destinationPosition.z) - transform.position).normalized * moveSpeed * 3F;
-			if(Ball.transform.position.x < 0) avancar = true;
+			if(Ball && Ball.transform.position.x < 0) avancar = true;
 	
 	if(transform.position.z < -12){
 	transform.position = new Vector3(transform.position.x,transform.position.y,-12);}

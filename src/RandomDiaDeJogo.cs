@@ -16,7 +16,7 @@ public class RandomDiaDeJogo : MonoBehaviour
 
 	public virtual void  Start ()
 	{
-		random = UnityEngine.Random.Range (0, 6);
+		random = UnityEngine.Random.Range (0, 5);
 		
 		Instantiate (ModosDeJogo [random], transform.position, transform.rotation);
 	}

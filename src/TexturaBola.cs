@@ -16,7 +16,7 @@ public class TexturaBola : MonoBehaviour
 
 	public virtual void  Start ()
 	{
-		random = UnityEngine.Random.Range (0, 11);
+		random = UnityEngine.Random.Range (0, 10);
 		
 		gameObject.renderer.material.mainTexture = TexturasDaBola [random];
 
