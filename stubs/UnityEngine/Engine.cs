@@ -158,8 +158,10 @@ namespace UnityEngine
 
 		static void Bury()
 		{
+			if (dying.Count == 0)
+				return;
 			foreach (var g in scene.ToArray())
-				for (var t = g.transform; t != null && dying.Count > 0; t = t.parent)
+				for (var t = g.transform; t != null; t = t.parent)
 					if (dying.Contains(t.gameObject))
 					{
 						g.destroyed = true;
