@@ -3,7 +3,6 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using System.Linq;
 using UnityEngine;
 
 public static class Program
@@ -34,10 +33,9 @@ public static class Program
 		}
 	}
 
-	// Prints each active object with what it shows; like lines are printed once, counted.
+	// Prints each active object with what it shows.
 	static void Look()
 	{
-		var lines = new List<string>();
 		foreach (var g in Engine.scene)
 			if (g.active)
 			{
@@ -56,9 +54,7 @@ public static class Program
 					line += " playing " + g.animation.playing;
 				if (g.renderer != null && g.renderer.material.mainTexture != null)
 					line += " texture " + g.renderer.material.mainTexture.name;
-				lines.Add(line);
+				Console.WriteLine(line);
 			}
-		foreach (var group in lines.GroupBy(line => line))
-			Console.WriteLine(group.Key + (group.Count() > 1 ? " (x" + group.Count() + ")" : ""));
 	}
 }

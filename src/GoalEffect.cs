@@ -38,7 +38,6 @@ public float timeG;
 
 	public IEnumerator desativarShow2 () {
 		yield return new WaitForSeconds(timeG);
-		showGoalOponente =false;
 		showGoalPlayer = false;
 	}
 }

@@ -89,22 +89,27 @@ public GUITexture Star5;
 		}
 			
 			if(ua.phase == TouchPhase.Began && Star1.HitTest(ua.position)){
+			PlayerPrefs.SetInt("Difficulty",1);
 			Application.LoadLevel("Campo");
 										
 		}
 			if(ua.phase == TouchPhase.Began && Star2.HitTest(ua.position)){
+			PlayerPrefs.SetInt("Difficulty",2);
 			Application.LoadLevel("Campo");
 										
 		}
 			if(ua.phase == TouchPhase.Began && Star3.HitTest(ua.position)){
+			PlayerPrefs.SetInt("Difficulty",3);
 			Application.LoadLevel("Campo");
 										
 		}
 			if(ua.phase == TouchPhase.Began && Star4.HitTest(ua.position)){
+			PlayerPrefs.SetInt("Difficulty",4);
 			Application.LoadLevel("Campo");
 										
 		}
 			if(ua.phase == TouchPhase.Began && Star5.HitTest(ua.position)){
+			PlayerPrefs.SetInt("Difficulty",5);
 			Application.LoadLevel("Campo");
 										
 		}

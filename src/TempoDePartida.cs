@@ -11,6 +11,7 @@ public class TempoDePartida : MonoBehaviour
 	
 
 	public GameObject  MenuFinalDaPartida;
+	public bool MenuFinalAberto;
 	
 	public virtual void  Start ()
 	{
@@ -28,7 +29,8 @@ public class TempoDePartida : MonoBehaviour
 		{
 			TempodePartida = TempodePartidaLimit;
 			
-			MenuFinal ();
+			if (!MenuFinalAberto)
+				MenuFinal ();
 
 			Time.timeScale = 0;
 		}
@@ -40,6 +42,7 @@ public class TempoDePartida : MonoBehaviour
 	{
 		
 		Instantiate(MenuFinalDaPartida, this.transform.position, this.transform.rotation);
+		MenuFinalAberto = true;
 
 	}
 

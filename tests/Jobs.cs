@@ -227,7 +227,8 @@ public class Jobs : Game
 		Engine.Run(60.1f);
 		Assert.Equal("90", Get<GUIText>("Clock").text);
 		Assert.Equal(0, Time.timeScale);
-		Assert.NotNull(GameObject.Find("Refresh"));
+		Engine.Run(1);
+		Assert.Single(Engine.scene, g => g.name == "Refresh");
 	}
 
 	[Fact]
