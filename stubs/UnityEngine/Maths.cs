@@ -16,7 +16,7 @@ namespace UnityEngine
 			this.z = z;
 		}
 
-		Vector3(N.Vector3 v) : this(v.X, v.Y, v.Z)
+		internal Vector3(N.Vector3 v) : this(v.X, v.Y, v.Z)
 		{
 		}
 
@@ -103,8 +103,7 @@ namespace UnityEngine
 
 		public static Vector3 operator *(Quaternion rotation, Vector3 point)
 		{
-			var v = N.Vector3.Transform(point.n, rotation.q);
-			return new Vector3(v.X, v.Y, v.Z);
+			return new Vector3(N.Vector3.Transform(point.n, rotation.q));
 		}
 	}
 
