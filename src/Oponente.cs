@@ -35,7 +35,6 @@ public bool voltar;
 	// Update is called once per frame
 	public void Update ()
 	{
-		bool y = true;
 		if(Difficulty==1) moveSpeed = 3.8F;   //Velocidadde do oponente dependendo da dificuldade
 		if(Difficulty==2) moveSpeed = 4.2F;
 		if(Difficulty==3) moveSpeed = 5.5F;
@@ -65,7 +64,7 @@ public bool voltar;
 	if(transform.position.z > 12){
 	transform.position = new Vector3(transform.position.x,transform.position.y,12);}
 		//////////////////////////////castodiar a bola ou seguir por bola///////////////////////////////
-		if(destinationDistance > limit && avancar == y){
+		if(destinationDistance > limit && avancar){
 			
 		animation.CrossFade("Corrida");
 		transform.rotation = Quaternion.Slerp (transform.rotation, Quaternion.LookRotation(new Vector3(destinationPosition.x - transform.position.x,0,destinationPosition.z - transform.position.z)), 2*Time.deltaTime);

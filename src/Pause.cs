@@ -24,7 +24,7 @@ public bool paused;
 	
 	// Update is called once per frame
 	public void Update ()
-	{ bool v = true;
+	{
 		/////////////////////////Mouse////////////////////////////
 		if(Input.GetMouseButtonDown(0) && an.HitTest(Input.mousePosition)&& !paused){
 			
@@ -32,19 +32,19 @@ public bool paused;
 		Back.active = true;
 			Stop();
 			paused = true;
-		}else if(Input.GetMouseButtonDown(0) && an.HitTest(Input.mousePosition) && paused == v){
+		}else if(Input.GetMouseButtonDown(0) && an.HitTest(Input.mousePosition) && paused){
 		Menu.active = false;
 		Back.active = false;
 		paused = false;
 		Time.timeScale = 1F;
 
 		}
-		if(Input.GetMouseButtonDown(0) && Menu.HitTest(Input.mousePosition)&& paused == v){
+		if(Input.GetMouseButtonDown(0) && Menu.HitTest(Input.mousePosition)&& paused){
 		Time.timeScale = 1F;
 		AdvertisementHandler.DisableAds();
 		Application.LoadLevel("Menu");						
 		}
-		if(Input.GetMouseButtonDown(0) && Back.HitTest(Input.mousePosition) && paused == v){
+		if(Input.GetMouseButtonDown(0) && Back.HitTest(Input.mousePosition) && paused){
 		Menu.active = false;
 		Back.active = false;
 		paused = false;
@@ -59,19 +59,19 @@ public bool paused;
 			Stop();
 			paused = true;
 			}
-		}else if(ua.phase == TouchPhase.Began && an.HitTest(ua.position) && paused == v){
+		}else if(ua.phase == TouchPhase.Began && an.HitTest(ua.position) && paused){
 		Menu.active = false;
 		Back.active = false;
 		paused = false;
 		Time.timeScale = 1F;
 
 		}
-			if(ua.phase == TouchPhase.Began && Menu.HitTest(ua.position)&& paused == v){
+			if(ua.phase == TouchPhase.Began && Menu.HitTest(ua.position)&& paused){
 		Time.timeScale = 1F;
 		AdvertisementHandler.DisableAds();
 		Application.LoadLevel("Menu");						
 		}
-			if(ua.phase == TouchPhase.Began && Back.HitTest(ua.position) && paused == v){
+			if(ua.phase == TouchPhase.Began && Back.HitTest(ua.position) && paused){
 		Menu.active = false;
 		Back.active = false;
 		paused = false;

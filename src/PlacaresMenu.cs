@@ -30,8 +30,6 @@ public class PlacaresMenu : MonoBehaviour
 
 	public virtual void  Update ()
 	{
-		var re = true;
-
 		v.text = vit.ToString ();
 		d.text =  der.ToString ();
 		e.text =  emp.ToString ();
@@ -45,7 +43,7 @@ public class PlacaresMenu : MonoBehaviour
 				
 			}
 		
-		else if (Input.GetMouseButtonDown (0) && PlacarGUI.HitTest(Input.mousePosition) && show == re)
+		else if (Input.GetMouseButtonDown (0) && PlacarGUI.HitTest(Input.mousePosition) && show == true)
 			
 		{
 			

@@ -27,17 +27,15 @@ public class socialButoes : MonoBehaviour
 	public virtual void  Update ()
 	{
 		
-		var User = true;
-		
 		Touch[] myTouches = Input.touches;
 		for(int i = 0; i < myTouches.Length; i++){
-			if( myTouches[i].phase == TouchPhase.Began && youtubeicon.HitTest(myTouches[i].position) == User){
+			if( myTouches[i].phase == TouchPhase.Began && youtubeicon.HitTest(myTouches[i].position)){
 				Application.OpenURL("https://www.youtube.com/user/ExampleStudioVideos/videos");}
 			
-			if( myTouches[i].phase == TouchPhase.Began && facebookicon.HitTest(myTouches[i].position) == User){
+			if( myTouches[i].phase == TouchPhase.Began && facebookicon.HitTest(myTouches[i].position)){
 				Application.OpenURL("http://www.facebook.com/pages/Example-Studio/000000000000000");}
 			
-			if( myTouches[i].phase == TouchPhase.Began && twittericon.HitTest(myTouches[i].position) == User){
+			if( myTouches[i].phase == TouchPhase.Began && twittericon.HitTest(myTouches[i].position)){
 				Application.OpenURL("https://twitter.com/ExampleStudio");}
 			
 		}
