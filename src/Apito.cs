@@ -19,9 +19,9 @@ public class Apito : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		var Temp = ((TempoDePartida) timer.GetComponent(typeof(TempoDePartida)));
+		var tempodepartida = (TempoDePartida) timer.GetComponent(typeof(TempoDePartida));
 		// The cast drops the fraction, so any clock value from 89.0 to 89.99 counts as 89.
-		tempo = (int) Temp.TempodePartida;
+		tempo = (int) tempodepartida.TempodePartida;
 		if ((tempo == 89) && (!apitofinal.isPlaying))
 		{
 			apitofinal.Play();

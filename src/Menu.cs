@@ -75,40 +75,40 @@ public GUITexture Star5;
 									
 		}
 		///////////////////////////////////TOQUE////////////////////////////////////
-		foreach(Touch ua in Input.touches){
-			if(ua.phase == TouchPhase.Began && PlayButton.HitTest(ua.position)){
+		foreach(Touch toque in Input.touches){
+			if(toque.phase == TouchPhase.Began && PlayButton.HitTest(toque.position)){
 			showdificult = true;
 										
 		}
-			if(ua.phase == TouchPhase.Began && ConquistasButton.HitTest(ua.position)){
+			if(toque.phase == TouchPhase.Began && ConquistasButton.HitTest(toque.position)){
 			Application.LoadLevel("Conquistas");
 										
 		}
-			if(ua.phase == TouchPhase.Began && Close.HitTest(ua.position)){
+			if(toque.phase == TouchPhase.Began && Close.HitTest(toque.position)){
 		Application.Quit();
 		}
 			
-			if(ua.phase == TouchPhase.Began && Star1.HitTest(ua.position)){
+			if(toque.phase == TouchPhase.Began && Star1.HitTest(toque.position)){
 			PlayerPrefs.SetInt("Difficulty",1);
 			Application.LoadLevel("Campo");
 										
 		}
-			if(ua.phase == TouchPhase.Began && Star2.HitTest(ua.position)){
+			if(toque.phase == TouchPhase.Began && Star2.HitTest(toque.position)){
 			PlayerPrefs.SetInt("Difficulty",2);
 			Application.LoadLevel("Campo");
 										
 		}
-			if(ua.phase == TouchPhase.Began && Star3.HitTest(ua.position)){
+			if(toque.phase == TouchPhase.Began && Star3.HitTest(toque.position)){
 			PlayerPrefs.SetInt("Difficulty",3);
 			Application.LoadLevel("Campo");
 										
 		}
-			if(ua.phase == TouchPhase.Began && Star4.HitTest(ua.position)){
+			if(toque.phase == TouchPhase.Began && Star4.HitTest(toque.position)){
 			PlayerPrefs.SetInt("Difficulty",4);
 			Application.LoadLevel("Campo");
 										
 		}
-			if(ua.phase == TouchPhase.Began && Star5.HitTest(ua.position)){
+			if(toque.phase == TouchPhase.Began && Star5.HitTest(toque.position)){
 			PlayerPrefs.SetInt("Difficulty",5);
 			Application.LoadLevel("Campo");
 										

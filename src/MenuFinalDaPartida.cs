@@ -34,13 +34,13 @@ public GUITexture Menu;
 								
 			}
 		///////////////////////////////Toque/////////////////////////////
-		foreach(Touch ua in Input.touches){
-			if(ua.phase == TouchPhase.Began && Refresh.HitTest(ua.position)){
+		foreach(Touch toque in Input.touches){
+			if(toque.phase == TouchPhase.Began && Refresh.HitTest(toque.position)){
 			Time.timeScale = 1F;
 			Application.LoadLevel("Campo");
 										
 			}
-			if(ua.phase == TouchPhase.Began && Menu.HitTest(ua.position)){
+			if(toque.phase == TouchPhase.Began && Menu.HitTest(toque.position)){
 			Time.timeScale = 1F;
 			AdvertisementHandler.DisableAds();
 			Application.LoadLevel("Menu");

@@ -1,7 +1,7 @@
 using UnityEngine;
 [System.Serializable]
 public class Pause : MonoBehaviour {
-public GUITexture an;
+public GUITexture PauseButton;
 public GUITexture Menu;
 public GUITexture Back;
 
@@ -9,7 +9,7 @@ public bool paused;
 
 	public void Awake ()
 	{
-	an = GameObject.Find("Pause").guiTexture;
+	PauseButton = GameObject.Find("Pause").guiTexture;
 	Menu = GameObject.Find("Menu").guiTexture;
 	Back = GameObject.Find("Back").guiTexture;
 	}
@@ -26,13 +26,13 @@ public bool paused;
 	public void Update ()
 	{
 		/////////////////////////Mouse////////////////////////////
-		if(Input.GetMouseButtonDown(0) && an.HitTest(Input.mousePosition)&& !paused){
+		if(Input.GetMouseButtonDown(0) && PauseButton.HitTest(Input.mousePosition)&& !paused){
 			
 		Menu.active = true;
 		Back.active = true;
 			Stop();
 			paused = true;
-		}else if(Input.GetMouseButtonDown(0) && an.HitTest(Input.mousePosition) && paused){
+		}else if(Input.GetMouseButtonDown(0) && PauseButton.HitTest(Input.mousePosition) && paused){
 		Menu.active = false;
 		Back.active = false;
 		paused = false;
@@ -51,27 +51,27 @@ public bool paused;
 		Time.timeScale = 1F;
 		}
 		////////////////////////Toque/////////////////////////////
-		foreach(Touch ua in Input.touches){
-			if(ua.phase == TouchPhase.Began && an.HitTest(ua.position)){
+		foreach(Touch toque in Input.touches){
+			if(toque.phase == TouchPhase.Began && PauseButton.HitTest(toque.position)){
 			if(!paused){
 		Menu.active = true;
 		Back.active = true;
 			Stop();
 			paused = true;
 			}
-		}else if(ua.phase == TouchPhase.Began && an.HitTest(ua.position) && paused){
+		}else if(toque.phase == TouchPhase.Began && PauseButton.HitTest(toque.position) && paused){
 		Menu.active = false;
 		Back.active = false;
 		paused = false;
 		Time.timeScale = 1F;
 
 		}
-			if(ua.phase == TouchPhase.Began && Menu.HitTest(ua.position)&& paused){
+			if(toque.phase == TouchPhase.Began && Menu.HitTest(toque.position)&& paused){
 		Time.timeScale = 1F;
 		AdvertisementHandler.DisableAds();
 		Application.LoadLevel("Menu");						
 		}
-			if(ua.phase == TouchPhase.Began && Back.HitTest(ua.position) && paused){
+			if(toque.phase == TouchPhase.Began && Back.HitTest(toque.position) && paused){
 		Menu.active = false;
 		Back.active = false;
 		paused = false;
