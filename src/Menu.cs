@@ -16,7 +16,7 @@ public GUITexture Star5;
 
 	public void Awake ()
 	{
-		Screen.sleepTimeout = -1;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 	}
 	
 	// Use this for initialization

@@ -13,7 +13,7 @@ public class socialButoes : MonoBehaviour
 	
 	public virtual void  Awake ()
 	{
-		Screen.sleepTimeout = -1;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		
 		youtubeicon  = GameObject.Find("SocialY").guiTexture;
 		facebookicon = GameObject.Find("SocialF").guiTexture;
