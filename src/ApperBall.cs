@@ -17,7 +17,7 @@ public class ApperBall : MonoBehaviour
 	
 	public virtual void Start()
 	{
-		UnityEngine.MonoBehaviour.Instantiate(Ball, transform.position, transform.rotation);
+		Instantiate(Ball, transform.position, transform.rotation);
 	}
 	
 	public virtual void Update()
@@ -28,13 +28,13 @@ public class ApperBall : MonoBehaviour
 	{
 		yield return new WaitForSeconds(1);
 		// The position comes from the target, but the rotation comes from this spawner.
-		UnityEngine.MonoBehaviour.Instantiate(Ball, OponenteBallAreaTarget.transform.position, transform.rotation);
+		Instantiate(Ball, OponenteBallAreaTarget.transform.position, transform.rotation);
 	}
 	
 	public virtual IEnumerator ApperRight()
 	{
 		yield return new WaitForSeconds(1);
-		UnityEngine.MonoBehaviour.Instantiate(Ball, PlayerBallAreaTarget.transform.position, transform.rotation);
+		Instantiate(Ball, PlayerBallAreaTarget.transform.position, transform.rotation);
 	}
 	
 	public virtual void Main()
